@@ -1,0 +1,15 @@
+using AutoMapper;
+using Zennovik.Core.Domain;
+
+namespace CategoryManagement.Api.Models.Mappings
+{
+    public class SubCategoriesSaleTypeMappingProfile : Profile
+    {
+        public SubCategoriesSaleTypeMappingProfile()
+        {
+        }
+    }
+
+
+
+}

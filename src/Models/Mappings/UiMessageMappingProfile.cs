@@ -1,0 +1,14 @@
+using AutoMapper;
+
+namespace CategoryManagement.Api.Models.Mappings
+{
+    /// <summary>
+    /// Registers no maps, so UiMessageModel has no configured mapping.
+    /// </summary>
+    public class UiMessageMappingProfile : Profile
+    {
+        public UiMessageMappingProfile()
+        {
+        }
+    }
+}
