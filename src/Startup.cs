@@ -15,7 +15,6 @@ using Swashbuckle.AspNetCore.SwaggerGen;
 using System.Linq;
 using MassTransit;
 using Zennovik.Core.Business.DataAccess;
-using Zennovik.Core.Business.Mapping;
 using Zennovik.Core.Business.MongoDb.Settings;
 using Zennovik.Core.Business.Services;
 using CategoryManagement.Api.Infrastructure;
@@ -33,6 +32,8 @@ using OpenTelemetry.Exporter;
 
 using CategoryManagement.Business;
 using CategoryManagement.Business.DataAccess;
+using CategoryManagement.Business.Services;
+using CategoryManagement.Business.Services.Interfaces;
 
 namespace CategoryManagement.Api
 {
@@ -148,6 +149,8 @@ namespace CategoryManagement.Api
 
             #region Services
             services.AddScoped<IAppGuardService, AppGuardService>();
+            services.AddScoped<ICategoryTypeService, CategoryTypeService>();
+            services.AddScoped<ICategoryTypeWizardTypeService, CategoryTypeWizardTypeService>();
 
             #endregion
 

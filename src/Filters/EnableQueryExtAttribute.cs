@@ -20,7 +20,6 @@ using System.Reflection;
 using System.Security.Claims;
 using System.Text;
 using System.Threading.Tasks;
-using Zennovik.Core.Common;
 using Zennovik.Core.Domain;
 using Zennovik.Core.Domain.Enums;
 

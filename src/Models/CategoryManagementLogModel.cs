@@ -1,5 +1,3 @@
-using CategoryManagement.Domain.Models.Constants;
-using CategoryManagement.Domain.Models.Logging;
 using AutoMapper;
 using System;
 namespace CategoryManagement.Api.Models

@@ -1,4 +1,3 @@
-using CategoryManagement.Domain.Models.Constants;
 using System.ComponentModel;
 using System;
 namespace CategoryManagement.Api.Models

@@ -1,4 +1,3 @@
-using CategoryManagement.Domain.Models.Constants;
 namespace CategoryManagement.Api.Models
 {
     /// <summary>

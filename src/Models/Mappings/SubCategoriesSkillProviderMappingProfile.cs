@@ -1,4 +1,5 @@
 using AutoMapper;
+using Zennovik.Core.Domain;
 
 namespace CategoryManagement.Api.Models.Mappings
 {

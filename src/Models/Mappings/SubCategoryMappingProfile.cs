@@ -1,5 +1,4 @@
 using AutoMapper;
-using Zennovik.Core.Domain.Entities;
 
 namespace CategoryManagement.Api.Models.Mappings
 {

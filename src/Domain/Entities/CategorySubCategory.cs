@@ -1,0 +1,6 @@
+namespace CategoryManagement.Domain.Entities
+{
+    public class CategorySubCategory
+    {
+    }
+}
