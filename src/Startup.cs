@@ -21,6 +21,7 @@ using CategoryManagement.Api.Infrastructure;
 using System;
 using AutoMapper;
 using CategoryManagement.Api.Filters;
+using CategoryManagement.Api.Models.Mappings;
 using Microsoft.AspNetCore.Authentication.JwtBearer;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
@@ -158,6 +159,8 @@ namespace CategoryManagement.Api
             services.AddAutoMapper(config =>
             {
                 config.AddProfile<CategoryManagementProfile>();
+                config.AddProfile<CategoryTypeMappingProfile>();
+                config.AddProfile<CategoryTypeWizardTypeMappingProfile>();
             });
             #endregion
 

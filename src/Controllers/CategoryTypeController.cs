@@ -1,5 +1,7 @@
+using AutoMapper;
 using CategoryManagement.Api.Models;
 using CategoryManagement.Business.Services.Interfaces;
+using CategoryManagement.Domain.Entities;
 using MassTransit;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.OData.Query;
@@ -16,17 +18,20 @@ namespace CategoryManagement.Api.Controllers
         private readonly ILogger<CategoryTypeController> _logger;
         private readonly ISendEndpointProvider _sendEndpointProvider;
         private readonly ICategoryTypeService _categoryTypeService;
+        private readonly IMapper _mapper;
 
 
         public CategoryTypeController(
             ILogger<CategoryTypeController> logger,
             ISendEndpointProvider sendEndpointProvider,
-            ICategoryTypeService categoryTypeService
+            ICategoryTypeService categoryTypeService,
+            IMapper mapper
             )
         {
             _logger = logger;
             _sendEndpointProvider = sendEndpointProvider;
             _categoryTypeService = categoryTypeService;
+            _mapper = mapper;
         }
 
         [EnableQuery]
@@ -46,7 +51,7 @@ namespace CategoryManagement.Api.Controllers
                 return BadRequest();
             }
 
-            return Ok();
+            return Ok(await _categoryTypeService.CreateCategoryTypeAsync(_mapper.Map<CategoryType>(model)));
         }
 
         [HttpPut]
@@ -56,7 +61,7 @@ namespace CategoryManagement.Api.Controllers
             {
                 return BadRequest();
             }
-            return Ok();
+            return Ok(await _categoryTypeService.UpdateCategoryTypeAsync(_mapper.Map<CategoryType>(model)));
 
         }
 
@@ -80,7 +85,7 @@ namespace CategoryManagement.Api.Controllers
             if (value == null)
                 return NotFound();
 
-            return Ok();
+            return Ok(value);
         }
 
     }

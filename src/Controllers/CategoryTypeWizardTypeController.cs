@@ -1,8 +1,10 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using AutoMapper;
 using CategoryManagement.Api.Models;
 using CategoryManagement.Business.Services.Interfaces;
+using CategoryManagement.Domain.Entities;
 using MassTransit;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.OData.Query;
@@ -16,12 +18,14 @@ namespace CategoryManagement.Api.Controllers
         private readonly ILogger<CategoryTypeWizardTypeController> _logger;
         private readonly ISendEndpointProvider _sendEndpointProvider;
         private readonly ICategoryTypeWizardTypeService _categoryTypeWizardTypeService;
+        private readonly IMapper _mapper;
 
-        public CategoryTypeWizardTypeController(ILogger<CategoryTypeWizardTypeController> logger, ICategoryTypeWizardTypeService categoryTypeWizardTypeService, ISendEndpointProvider sendEndpointProvider)
+        public CategoryTypeWizardTypeController(ILogger<CategoryTypeWizardTypeController> logger, ICategoryTypeWizardTypeService categoryTypeWizardTypeService, ISendEndpointProvider sendEndpointProvider, IMapper mapper)
         {
             _logger = logger;
             _sendEndpointProvider = sendEndpointProvider;
             _categoryTypeWizardTypeService = categoryTypeWizardTypeService;
+            _mapper = mapper;
         }
 
         /// <summary>
@@ -38,10 +42,9 @@ namespace CategoryManagement.Api.Controllers
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] CategoryTypeWizardTypeModel model)
         {
-            // Create only validates the model; a valid body returns 200 without storing anything.
             if (!ModelState.IsValid) return BadRequest();
 
-            return Ok();
+            return Ok(await _categoryTypeWizardTypeService.CreateCategoryTypeWizardTypeAsync(_mapper.Map<CategoryTypeWizardType>(model)));
 
         }
 
@@ -50,7 +53,7 @@ namespace CategoryManagement.Api.Controllers
         {
             if (!ModelState.IsValid) return BadRequest();
 
-            return Ok();
+            return Ok(await _categoryTypeWizardTypeService.UpdateCategoryTypeWizardTypeAsync(_mapper.Map<CategoryTypeWizardType>(model)));
         }
 
         [HttpDelete("{id:Guid}")]
