@@ -240,9 +240,10 @@ namespace CategoryManagement.Api
                 ClockSkew = TimeSpan.FromMinutes(0)
             };
             // Keeps claim names as sent ("role", "name") instead of mapping them to long URI
-            // types, which RoleClaimType and NameClaimType above rely on. This map is global to
-            // the process.
+            // types, which RoleClaimType and NameClaimType above rely on. These maps, one for each
+            // token handler, are global to the process.
             System.IdentityModel.Tokens.Jwt.JwtSecurityTokenHandler.DefaultInboundClaimTypeMap.Clear();
+            Microsoft.IdentityModel.JsonWebTokens.JsonWebTokenHandler.DefaultInboundClaimTypeMap.Clear();
             services.AddAuthentication(opt =>
                 {
                     opt.DefaultAuthenticateScheme = JwtBearerDefaults.AuthenticationScheme;
