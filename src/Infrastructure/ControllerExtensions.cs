@@ -16,6 +16,8 @@ namespace CategoryManagement.Api.Infrastructure
             var modelBuilder = new ODataConventionModelBuilder();
             modelBuilder.EntitySet<Category>("ApplicationOData");
 
+            // With nullable annotations on, the models' plain string members would otherwise be
+            // required in every body.
             services.AddControllers(options => options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true)
                 .AddOData(options => options.EnableQueryFeatures().AddRouteComponents("odata", modelBuilder.GetEdmModel()));
             return services;
