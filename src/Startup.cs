@@ -40,12 +40,15 @@ namespace CategoryManagement.Api
 {
     public class Startup
     {
-        public Startup(IConfiguration configuration)
+        public Startup(IConfiguration configuration, IWebHostEnvironment environment)
         {
             Configuration = configuration;
+            Environment = environment;
         }
 
         public IConfiguration Configuration { get; }
+
+        public IWebHostEnvironment Environment { get; }
 
         // This method gets called by the runtime. Use this method to add services to the container.
         public void ConfigureServices(IServiceCollection services)
@@ -122,7 +125,7 @@ namespace CategoryManagement.Api
             #region SQL DB Context
             services.AddDbContext<ApplicationContext>(options =>
             {
-                options.UseNpgsql(PostgresConnectionString).EnableDetailedErrors().EnableSensitiveDataLogging();
+                options.UseNpgsql(PostgresConnectionString).EnableDetailedErrors().EnableSensitiveDataLogging(Environment.IsDevelopment());
             });
 
             // A static, process-wide setting on BaseDbContext, not a per-request one.
@@ -130,7 +133,7 @@ namespace CategoryManagement.Api
 
             services.AddDbContext<AuditContext>(options =>
             {
-                options.UseNpgsql(AuditDBConnectionString).EnableDetailedErrors().EnableSensitiveDataLogging();
+                options.UseNpgsql(AuditDBConnectionString).EnableDetailedErrors().EnableSensitiveDataLogging(Environment.IsDevelopment());
             });
 
             // These two registrations are separate, so IDbContext and BaseDbContext each get their

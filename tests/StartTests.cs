@@ -1,5 +1,10 @@
 using System.Text.Json;
+using CategoryManagement.Business.DataAccess;
 using CategoryManagement.Domain.Entities;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace CategoryManagement.Api.Tests
 {
@@ -22,6 +27,17 @@ namespace CategoryManagement.Api.Tests
 
             var item = JsonDocument.Parse(list).RootElement.EnumerateArray().Single(e => e.GetProperty("id").GetGuid() == id);
             Assert.Equal("stored", item.GetProperty("nameDetail").GetString());
+        }
+
+        [Fact]
+        public void OutsideDevelopment_ParameterValuesStayOutOfTheLogs()
+        {
+            using var production = _factory.WithWebHostBuilder(builder => builder.UseEnvironment("Production"));
+
+            using var scope = production.Services.CreateScope();
+            var options = scope.ServiceProvider.GetRequiredService<DbContextOptions<ApplicationContext>>();
+
+            Assert.False(options.FindExtension<CoreOptionsExtension>().IsSensitiveDataLoggingEnabled);
         }
     }
 }
