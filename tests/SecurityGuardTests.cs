@@ -1,4 +1,5 @@
 using System.Net;
+using System.Security.Claims;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Zennovik.Core.Domain;
@@ -43,13 +44,13 @@ namespace CategoryManagement.Api.Tests
             }));
         }
 
-        private HttpClient Client(string role = null, string key = null)
+        private HttpClient Client(string role = null, string key = null, string roleClaimType = "role")
         {
             var client = _factory.CreateClient();
             if (role == null)
                 return client;
             var settings = _factory.Services.GetRequiredService<IConfiguration>();
-            return ServiceFactory.WithToken(client, settings, new Dictionary<string, object> { ["role"] = role }, key);
+            return ServiceFactory.WithToken(client, settings, new Dictionary<string, object> { [roleClaimType] = role }, key);
         }
 
         private static async Task<HttpStatusCode> Status(HttpClient client, string path) => (await client.GetAsync(path)).StatusCode;
@@ -62,6 +63,7 @@ namespace CategoryManagement.Api.Tests
             Assert.Equal(HttpStatusCode.Unauthorized, await Status(Client(), "/api/CategoryType"));
             Assert.Equal(HttpStatusCode.Unauthorized, await Status(Client("viewer"), "/api/CategoryType"));
             Assert.Equal(HttpStatusCode.OK, await Status(Client("editor"), "/api/CategoryType"));
+            Assert.Equal(HttpStatusCode.OK, await Status(Client("editor", roleClaimType: ClaimTypes.Role), "/api/CategoryType"));
             // An action with no row of its own, in a controller with no row: all pass.
             Assert.Equal(HttpStatusCode.OK, await Status(Client(), "/api/CategoryTypeWizardType"));
         }

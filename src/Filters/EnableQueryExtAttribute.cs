@@ -275,7 +275,8 @@ namespace CategoryManagement.Api.Filters
         return false;
       }
 
-      var roles = context.User.Claims.Where(x => x.Type == "http://schemas.microsoft.com/ws/2008/06/identity/claims/role" || x.Type == "role").Select(s => s);
+      // A role claim of either type counts as the guard's "role".
+      var roles = context.User.Claims.Where(x => x.Type == "http://schemas.microsoft.com/ws/2008/06/identity/claims/role" || x.Type == "role").Select(s => new Claim("role", s.Value));
 
       //authorized true if guard claim is null or 0
       bool authorized = false;
