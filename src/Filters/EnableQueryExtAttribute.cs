@@ -105,7 +105,7 @@ namespace CategoryManagement.Api.Filters
       for (var i = 0; i < items.Length; i++)
       {
         var field = items[i].Trim();
-        if (allowedFieldList.Contains(field))
+        if (allowedFieldList.Split(", ", StringSplitOptions.RemoveEmptyEntries).Contains(field))
         {
           builder.Append(field);
           builder.Append(", ");
@@ -151,7 +151,7 @@ namespace CategoryManagement.Api.Filters
         var queryParam = feature.QueryString;
         var queryStr = queryParam.Substring(1, queryParam.Length - 1);
 
-        var queryStrings = WebUtility.UrlDecode(queryStr).Split('&');
+        var queryStrings = queryStr.Split('&');
 
         var sb = new StringBuilder();
         sb.Append('?');
@@ -159,21 +159,29 @@ namespace CategoryManagement.Api.Filters
 
         for (var index = 0; index < queryStrings.Length; index++)
         {
-          var queryString = queryStrings[index];
+          var queryString = WebUtility.UrlDecode(queryStrings[index]);
           if (queryString.StartsWith("$select", StringComparison.Ordinal))
+          {
             value = FilterSelect(queryString, allowedFields);
+            // None of the selected fields is permitted: dropping $select would return them all.
+            if (value == String.Empty)
+            {
+              await context.Unauthorized();
+              return;
+            }
+          }
           else if (queryString.StartsWith("$expand", StringComparison.Ordinal))
-            value = queryString;
+            value = queryStrings[index];
           else if (queryString.StartsWith("$filter", StringComparison.Ordinal))
-            value = queryString;
+            value = queryStrings[index];
           else if (queryString.StartsWith("$orderby", StringComparison.Ordinal))
-            value = queryString;
+            value = queryStrings[index];
           else if (queryString.StartsWith("$apply", StringComparison.Ordinal))
-            value = queryString;
+            value = queryStrings[index];
           else if (queryString.StartsWith("$top", StringComparison.Ordinal))
-            value = queryString;
+            value = queryStrings[index];
           else if (queryString.StartsWith("$skip", StringComparison.Ordinal))
-            value = queryString;
+            value = queryStrings[index];
 
           if (!string.IsNullOrEmpty(value))
           {
