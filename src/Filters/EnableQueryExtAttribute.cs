@@ -33,10 +33,10 @@ namespace CategoryManagement.Api.Filters
       string idFieldName = "LoginName";
       var request = actionExecutingContext.HttpContext.Request;
       var url = request.GetEncodedUrl();
-      var splitUrl = url.Split('&').ToList();
+      var splitUrl = new Uri(url).Query.TrimStart('?').Split('&').ToList();
       
       var queries = request.Query
-        .Where(f => f.Key == "$select").First();
+        .Where(f => f.Key == "$select").FirstOrDefault();
       for (int i = 0; i < splitUrl.Count; i++)
       {
         var modifiedUrl = splitUrl[i];
@@ -49,6 +49,7 @@ namespace CategoryManagement.Api.Filters
       splitUrl.Add($"{selectKeyword}{idFieldName}");
       var sb = new System.UriBuilder(request.GetEncodedUrl());
       sb.Query = string.Join("&", splitUrl.Where(p => p.Length > 0));
+      request.QueryString = new QueryString(sb.Uri.Query);
       base.OnActionExecuting(actionExecutingContext);
     }
 
