@@ -101,12 +101,13 @@ namespace CategoryManagement.Api.Filters
         return null;
 
       var items = splitVal[1].Split(',', StringSplitOptions.RemoveEmptyEntries);
+      var allowedFields = allowedFieldList.Split(", ", StringSplitOptions.RemoveEmptyEntries);
       var added = false;
       var addedCorrectValue = false;
       for (var i = 0; i < items.Length; i++)
       {
         var field = items[i].Trim();
-        if (allowedFieldList.Split(", ", StringSplitOptions.RemoveEmptyEntries).Contains(field))
+        if (allowedFields.Contains(field))
         {
           builder.Append(field);
           builder.Append(", ");
