@@ -33,23 +33,21 @@ namespace CategoryManagement.Api.Filters
       string idFieldName = "LoginName";
       var request = actionExecutingContext.HttpContext.Request;
       var url = request.GetEncodedUrl();
-      var splitUrl = new Uri(url).Query.TrimStart('?').Split('&').ToList();
+      var queryParts = new Uri(url).Query.TrimStart('?').Split('&').ToList();
       
-      var queries = request.Query
-        .Where(f => f.Key == "$select").FirstOrDefault();
-      for (int i = 0; i < splitUrl.Count; i++)
+      for (int i = 0; i < queryParts.Count; i++)
       {
-        var modifiedUrl = splitUrl[i];
-        if (modifiedUrl.StartsWith(selectKeyword, StringComparison.Ordinal))
+        var queryPart = queryParts[i];
+        if (queryPart.StartsWith(selectKeyword, StringComparison.Ordinal))
         {
-          splitUrl.Remove(modifiedUrl);
+          queryParts.Remove(queryPart);
           break;
         }
       }
-      splitUrl.Add($"{selectKeyword}{idFieldName}");
-      var sb = new System.UriBuilder(request.GetEncodedUrl());
-      sb.Query = string.Join("&", splitUrl.Where(p => p.Length > 0));
-      request.QueryString = new QueryString(sb.Uri.Query);
+      queryParts.Add($"{selectKeyword}{idFieldName}");
+      var uriBuilder = new UriBuilder(url);
+      uriBuilder.Query = string.Join("&", queryParts.Where(p => p.Length > 0));
+      request.QueryString = new QueryString(uriBuilder.Uri.Query);
       base.OnActionExecuting(actionExecutingContext);
     }
 
@@ -102,7 +100,6 @@ namespace CategoryManagement.Api.Filters
 
       var items = splitVal[1].Split(',', StringSplitOptions.RemoveEmptyEntries);
       var allowedFields = allowedFieldList.Split(", ", StringSplitOptions.RemoveEmptyEntries);
-      var added = false;
       var addedCorrectValue = false;
       for (var i = 0; i < items.Length; i++)
       {
@@ -111,7 +108,6 @@ namespace CategoryManagement.Api.Filters
         {
           builder.Append(field);
           builder.Append(", ");
-          added = true;
           addedCorrectValue = true;
         }
       }
@@ -119,19 +115,16 @@ namespace CategoryManagement.Api.Filters
       if (!addedCorrectValue)
         return String.Empty;
 
-      if (added)
-      {
-        if (builder.Length > 2)
-          builder.Remove(builder.Length - 2, 2);
-      }
+      if (builder.Length > 2)
+        builder.Remove(builder.Length - 2, 2);
 
       return builder.ToString();
     }
 
     public async Task InvokeAsync(HttpContext context, ApplicationContext applicationContext, IConfiguration configuration)
     {
-      var isOdataGuardEnabled = Boolean.TryParse(configuration["OdataGuard"], out var enabled);
-      if (isOdataGuardEnabled != true || enabled == false)
+      var isSettingValid = Boolean.TryParse(configuration["OdataGuard"], out var enabled);
+      if (isSettingValid != true || enabled == false)
       {
         await _next(context);
         return;
@@ -139,9 +132,7 @@ namespace CategoryManagement.Api.Filters
 
       if (context.HasOdataQuery())
       {
-        var tempFieldPermissions =
-          context.GetFieldPermissions();
-        var allowedFieldList = tempFieldPermissions?.Keys.ToArray();
+        var allowedFieldList = context.GetFieldPermissions()?.Keys.ToArray();
         var allowedFields = string.Empty;
         if (allowedFieldList != null)
         {
@@ -277,7 +268,7 @@ namespace CategoryManagement.Api.Filters
 
     }
 
-    private static async Task<bool> CheckClaimAuthorization(HttpContext context, List<Claim> _claims)
+    private static async Task<bool> CheckClaimAuthorization(HttpContext context, List<Claim> guardClaims)
     {
       if (!context.IsAuthenticated())
       {
@@ -290,10 +281,10 @@ namespace CategoryManagement.Api.Filters
 
       //authorized true if guard claim is null or 0
       bool authorized = false;
-      if (_claims != null && _claims.Count > 0)
+      if (guardClaims != null && guardClaims.Count > 0)
       {
         authorized = true;
-        foreach (var claim in _claims)
+        foreach (var claim in guardClaims)
         {
           authorized = roles.Any(c => c.Type.ToLower() == claim.Type.ToLower() && c.Value.ToLower() == claim.Value.ToLower());
           if (authorized)
@@ -310,22 +301,22 @@ namespace CategoryManagement.Api.Filters
 
     private static List<Claim> GetAppGuardClaims(AppGuard dbController)
     {
-      var _claims = new List<Claim>();
+      var guardClaims = new List<Claim>();
       foreach (var item in dbController.AppGuardClaims)
       {
         if (item.ClaimType == "role")
         {
           item.ClaimValue.Split(',', StringSplitOptions.RemoveEmptyEntries).ToList().ForEach(l =>
           {
-            _claims.Add(new Claim(item.ClaimType, l.Trim()));
+            guardClaims.Add(new Claim(item.ClaimType, l.Trim()));
           });
         }
         else
         {
-          _claims.Add(new Claim(item.ClaimType, item.ClaimValue));
+          guardClaims.Add(new Claim(item.ClaimType, item.ClaimValue));
         }
       }
-      return _claims;
+      return guardClaims;
     }
 
   }
