@@ -39,8 +39,7 @@ namespace CategoryManagement.Api.Controllers
         public IQueryable Get()
         {
 
-            var res = _categoryTypeService.GetCategoryTypes();
-            return res;
+            return _categoryTypeService.GetCategoryTypes();
         }
 
         [HttpPost]
