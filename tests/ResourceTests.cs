@@ -6,7 +6,7 @@ using System.Text.Json.Nodes;
 namespace CategoryManagement.Api.Tests
 {
     /// <summary>
-    /// The five jobs of a controller under api/, tried through HTTP with the fields that
+    /// The five actions of a controller under api/, tried through HTTP with the fields that
     /// CategoryTypeModel and CategoryTypeWizardTypeModel share.
     /// </summary>
     public abstract class ResourceTests
